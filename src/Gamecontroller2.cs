@@ -62,8 +62,8 @@ public class Gamecontroller2 : MonoBehaviour
 	private GameObject Satg;
 	private GameObject Elephant;
 	private GameObject Loin;
-	private GameObject Hippo;
-	private GameObject Zebra;
+	public GameObject Hippo;
+	public GameObject Zebra;
 
 
 	
@@ -1052,18 +1052,18 @@ public class Gamecontroller2 : MonoBehaviour
 	/// </summary>
 	public IEnumerator LevelTimeDisplay(int time)
 	{
-		// Whole minutes at the start; the value drops by one each time the remaining seconds cross
-		// a multiple of 60.
+		// Whole minutes at the start; the value drops by one each time the remaining seconds fall
+		// below a multiple of 60.
 		int minute = time / 60;
 		while (time > 0)
 		{
 			time--;
-			if (time % 60 == 0)
+			if (time % 60 == 59)
 			{
 				minute--;
 
 			}
-			if (time > 60)
+			if (time >= 60)
 			{
 				// Seconds within the minute. Values of 9 or less get a leading "0" so the display
 				// keeps two digits.
