@@ -47,7 +47,7 @@ namespace UnityEngine
 		{
 			Send("Start", script => !script.started && (script.started = true));
 			Send("Update", script => script.started);
-			time += Time.timeScale / 60.0;
+			time += Time.deltaTime;
 			foreach (Routine routine in routines.ToList())
 			{
 				if (!routine.owner.gameObject.activeInHierarchy || time >= routine.resumeAt - 1e-6 && !Step(routine))
@@ -100,9 +100,14 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Console.Error.WriteLine(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+				Report(e.InnerException);
 				return null;
 			}
+		}
+
+		static void Report(Exception e)
+		{
+			Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
 		}
 
 		internal static void Run(MonoBehaviour owner, IEnumerator steps)
@@ -126,7 +131,7 @@ namespace UnityEngine
 			}
 			catch (Exception e)
 			{
-				Console.Error.WriteLine(e.GetType().Name + ": " + e.Message);
+				Report(e);
 				return false;
 			}
 			var wait = routine.steps.Current as WaitForSeconds;
