@@ -1047,8 +1047,8 @@ public class Gamecontroller2 : MonoBehaviour
 	/// <summary>
 	/// Counts down once per second of scaled time, so it stops while Time.timeScale is 0 during
 	/// pause, fail or clear. For 89 seconds left, minute is 1 and seconds are 89 - 60 = 29, shown
-	/// as "01:29"; for 29 seconds left it shows "00:29". On reaching zero it sets TimeOver and
-	/// lvlfailled, which Update turns into the fail panel.
+	/// as "01:29"; for 29 seconds left it shows "00:29". On reaching zero it sets TimeOver and,
+	/// while enemies remain, lvlfailled, which Update turns into the fail panel.
 	/// </summary>
 	public IEnumerator LevelTimeDisplay(int time)
 	{
@@ -1093,7 +1093,8 @@ public class Gamecontroller2 : MonoBehaviour
 		// the loop.
 		TimeDisplay.text = "00:00";
 		TimeOver = true;
-		lvlfailled = true;
+		if (enemies.Length > 0)
+			lvlfailled = true;
 		yield break;
 	}
 

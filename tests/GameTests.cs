@@ -259,6 +259,11 @@ public class GameTests : IDisposable
 		Play("wait 1.5");
 		Assert.Equal(0f, Time.timeScale);
 		Assert.Contains("ad: ShowLevelPauseCompleteQuitAds levelFailed", output.ToString());
+
+		Level(1, "lv1");
+		screen = Play("wait 28", "destroy stag(Clone)", "wait 3.1");
+		Assert.True(Shows(screen, "cleared"));
+		Assert.False(Shows(screen, "failed"));
 	}
 
 	[Fact]
