@@ -276,7 +276,7 @@ public class Gamecontroller2 : MonoBehaviour
 			targerTime = 110;
 		}
 		//loin
-		if(LevelSelection2.SnowLevel == 1)
+		if(LevelSelection2.LionLevel == 1)
 		{
 			playerTag.transform.position=new Vector3(1664.69f,142.63f,1853.15f );
 
@@ -289,7 +289,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 1;
 			targerTime = 30;
 		}
-		if(LevelSelection2.SnowLevel == 2)
+		if(LevelSelection2.LionLevel == 2)
 		{
 			playerTag.transform.position=new Vector3(1707.5f,177.74f,1572f );
 
@@ -302,7 +302,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 2;
 			targerTime = 45;
 		}
-		if(LevelSelection2.SnowLevel == 3)
+		if(LevelSelection2.LionLevel == 3)
 		{
 			playerTag.transform.position=new Vector3(2041.7f,177.16f,1928.01f);
 
@@ -315,7 +315,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 3;
 			targerTime = 50;
 		}
-		if(LevelSelection2.SnowLevel == 4)
+		if(LevelSelection2.LionLevel == 4)
 		{
 			playerTag.transform.position=new Vector3(1653.76f,147.23f,1888.15f );
 
@@ -328,7 +328,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 4;
 			targerTime = 60;
 		}
-		if(LevelSelection2.SnowLevel == 5)
+		if(LevelSelection2.LionLevel == 5)
 		{
 			playerTag.transform.position=new Vector3(1653.76f,147.23f,1888.15f);
 
@@ -341,7 +341,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 5;
 			targerTime = 70;
 		}
-		if(LevelSelection2.SnowLevel == 6)
+		if(LevelSelection2.LionLevel == 6)
 		{
 			playerTag.transform.position=new Vector3(1612.24f,141.13f,2087.69f );
 
@@ -354,7 +354,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 1;
 			targerTime = 30;
 		}
-		if(LevelSelection2.SnowLevel == 7)
+		if(LevelSelection2.LionLevel == 7)
 		{
 			playerTag.transform.position=new Vector3(1612.24f,141.13f,2087.69f );
 
@@ -367,7 +367,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 2;
 			targerTime = 30;
 		}
-		if(LevelSelection2.SnowLevel == 8)
+		if(LevelSelection2.LionLevel == 8)
 		{
 			playerTag.transform.position=new Vector3(1720.85f,144.66f,2124.17f);
 
@@ -380,7 +380,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 3;
 			targerTime = 60;
 		}
-		if(LevelSelection2.SnowLevel == 9)
+		if(LevelSelection2.LionLevel == 9)
 		{
 			playerTag.transform.position=new Vector3(1957.04f,142.02f,1755.41f);
 
@@ -393,7 +393,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 4;
 			targerTime = 90;
 		}
-		if(LevelSelection2.SnowLevel == 10)
+		if(LevelSelection2.LionLevel == 10)
 		{
 			playerTag.transform.position=new Vector3(1473.681f,146.811f,1762.95f);
 
@@ -772,7 +772,7 @@ public class Gamecontroller2 : MonoBehaviour
 			mybool = true;
 		}
 		//game objective friend check etc
-		if(LevelSelection1.StagLevel == 6  || LevelSelection1.StagLevel == 7  || LevelSelection1.StagLevel == 8  || LevelSelection2.SnowLevel == 6  || LevelSelection2.SnowLevel == 7  || LevelSelection2.SnowLevel == 8 || LevelSelection3.ElephantLevel == 5)
+		if(LevelSelection1.StagLevel == 6  || LevelSelection1.StagLevel == 7  || LevelSelection1.StagLevel == 8  || LevelSelection2.LionLevel == 6  || LevelSelection2.LionLevel == 7  || LevelSelection2.LionLevel == 8 || LevelSelection3.ElephantLevel == 5)
 		{
 			if(Friends.Length < Friend)
 			{
@@ -801,7 +801,7 @@ public class Gamecontroller2 : MonoBehaviour
 
 				CashCheck = true;
 			}
-			// Unlock keys per category: stag levels 1-10 write lv1-lv10, snow levels 1-10 write
+			// Unlock keys per category: stag levels 1-10 write lv1-lv10, lion levels 1-10 write
 			// lv11-lv20, elephant levels 1-9 write lv21-lv29, zebra levels 1-4 write lv31-lv34,
 			// and hippo levels 1-4 write lv41-lv44.
 			if(LevelSelection1.StagLevel == 1)
@@ -825,26 +825,26 @@ public class Gamecontroller2 : MonoBehaviour
 			if(LevelSelection1.StagLevel == 10)
 				PlayerPrefs.SetInt ("lv10",1);	
 			//
-			//snow lock
-			if(LevelSelection2.SnowLevel == 1)
+			//lion lock
+			if(LevelSelection2.LionLevel == 1)
 				PlayerPrefs.SetInt ("lv11",1);	
-			if(LevelSelection2.SnowLevel == 2)
+			if(LevelSelection2.LionLevel == 2)
 				PlayerPrefs.SetInt ("lv12",1);	
-			if(LevelSelection2.SnowLevel == 3)
+			if(LevelSelection2.LionLevel == 3)
 				PlayerPrefs.SetInt ("lv13",1);	
-			if(LevelSelection2.SnowLevel == 4)
+			if(LevelSelection2.LionLevel == 4)
 				PlayerPrefs.SetInt ("lv14",1);	
-			if(LevelSelection2.SnowLevel == 5)
+			if(LevelSelection2.LionLevel == 5)
 				PlayerPrefs.SetInt ("lv15",1);	
-			if(LevelSelection2.SnowLevel == 6)
+			if(LevelSelection2.LionLevel == 6)
 				PlayerPrefs.SetInt ("lv16",1);	
-			if(LevelSelection2.SnowLevel == 7)
+			if(LevelSelection2.LionLevel == 7)
 				PlayerPrefs.SetInt ("lv17",1);	
-			if(LevelSelection2.SnowLevel == 8)
+			if(LevelSelection2.LionLevel == 8)
 				PlayerPrefs.SetInt ("lv18",1);	
-			if(LevelSelection2.SnowLevel == 9)
+			if(LevelSelection2.LionLevel == 9)
 				PlayerPrefs.SetInt ("lv19",1);	
-			if(LevelSelection2.SnowLevel == 10)
+			if(LevelSelection2.LionLevel == 10)
 			{
 				PlayerPrefs.SetInt ("lv20",1);	
 			}
@@ -938,7 +938,7 @@ public class Gamecontroller2 : MonoBehaviour
 		// Clears every category's selection before leaving, so that Awake in the next game scene
 		// does not pick up this level again.
 		LevelSelection1.StagLevel = 0;
-		LevelSelection2.SnowLevel = 0;
+		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.Zebra = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
@@ -1006,7 +1006,7 @@ public class Gamecontroller2 : MonoBehaviour
 		//back to level selection reset
 		Application.LoadLevel ("Scenes");
 		LevelSelection1.StagLevel = 0;
-		LevelSelection2.SnowLevel = 0;
+		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.Zebra = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
@@ -1034,7 +1034,7 @@ public class Gamecontroller2 : MonoBehaviour
 
 		//reset
 		LevelSelection1.StagLevel = 0;
-		LevelSelection2.SnowLevel = 0;
+		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.Zebra = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;

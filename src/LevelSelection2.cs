@@ -2,14 +2,14 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Lion level picker; same flow as LevelSelection1 but stores the choice in SnowLevel and reads
+/// Lion level picker; same flow as LevelSelection1 but stores the choice in LionLevel and reads
 /// save keys "lv11" to "lv19".
 /// </summary>
 public class LevelSelection2 : MonoBehaviour {
 
 	public GameObject loading;
 
-	public static int SnowLevel;
+	public static int LionLevel;
 
 
 	public GameObject l2;
@@ -52,7 +52,7 @@ public class LevelSelection2 : MonoBehaviour {
 	
 
 		// Zero until a lvN_Lion button picks 1 to 10.
-		SnowLevel = 0;
+		LionLevel = 0;
 
 	
 	}
@@ -138,14 +138,14 @@ public class LevelSelection2 : MonoBehaviour {
 	/// after.
 	/// </summary>
 	public void lv1_Lion(){
-		SnowLevel=1;
+		LionLevel=1;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);
 		
 		StartCoroutine("gameplay");
 	}
 	public void lv2_Lion(){
-		SnowLevel=2;
+		LionLevel=2;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -153,7 +153,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv3_Lion(){
-		SnowLevel=3;
+		LionLevel=3;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -161,7 +161,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv4_Lion(){
-		SnowLevel=4;
+		LionLevel=4;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -169,14 +169,14 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv5_Lion(){
-		SnowLevel=5;
+		LionLevel=5;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
 		StartCoroutine("gameplay");
 	}
 	public void lv6_Lion(){
-		SnowLevel=6;
+		LionLevel=6;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -184,7 +184,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv7_Lion(){
-		SnowLevel=7;
+		LionLevel=7;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -192,7 +192,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv8_Lion(){
-		SnowLevel=8;
+		LionLevel=8;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -200,7 +200,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv9_Lion(){
-		SnowLevel=9;
+		LionLevel=9;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -208,7 +208,7 @@ public class LevelSelection2 : MonoBehaviour {
 	}
 	
 	public void lv10_Lion(){
-		SnowLevel=10;
+		LionLevel=10;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -217,7 +217,7 @@ public class LevelSelection2 : MonoBehaviour {
 
 	/// <summary>
 	/// Every Lion level loads the same "lv-2" scene after five seconds; the gameplay scene must
-	/// read SnowLevel to tell them apart.
+	/// read LionLevel to tell them apart.
 	/// </summary>
 	IEnumerator gameplay(){
 
