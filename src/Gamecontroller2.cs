@@ -617,7 +617,7 @@ public class Gamecontroller2 : MonoBehaviour
 		/////////////////
 		//ZEBRA
 		/////
-		if(LevelSelection4.Zebra == 1)
+		if(LevelSelection4.ZebraLevel == 1)
 		{
 			playerTag.transform.position=new Vector3(555.5f,109.5f,340.7f);
 
@@ -632,7 +632,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 1;
 			targerTime = 25;
 		}
-		if(LevelSelection4.Zebra == 2)
+		if(LevelSelection4.ZebraLevel == 2)
 		{
 			playerTag.transform.position=new Vector3(710.5f,80.7f,261f);
 
@@ -647,7 +647,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 2;
 			targerTime = 40;
 		}
-		if(LevelSelection4.Zebra == 3)
+		if(LevelSelection4.ZebraLevel == 3)
 		{
 			playerTag.transform.position=new Vector3(776,55.3f,522.4f);
 
@@ -662,7 +662,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 3;
 			targerTime = 50;
 		}
-		if(LevelSelection4.Zebra == 4)
+		if(LevelSelection4.ZebraLevel == 4)
 		{
 			playerTag.transform.position=new Vector3(815.3f,33f,757f);
 
@@ -677,7 +677,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 4;
 			targerTime = 55;
 		}
-		if(LevelSelection4.Zebra == 5)
+		if(LevelSelection4.ZebraLevel == 5)
 		{
 			playerTag.transform.position=new Vector3(219.8f,51.2f,613.2f);
 
@@ -872,13 +872,13 @@ public class Gamecontroller2 : MonoBehaviour
 			//ZEBRA Lock
 
 
-			if(LevelSelection4.Zebra == 1)
+			if(LevelSelection4.ZebraLevel == 1)
 				PlayerPrefs.SetInt ("lv31",1);	
-			if(LevelSelection4.Zebra == 2)
+			if(LevelSelection4.ZebraLevel == 2)
 				PlayerPrefs.SetInt ("lv32",1);	
-			if(LevelSelection4.Zebra == 3)
+			if(LevelSelection4.ZebraLevel == 3)
 				PlayerPrefs.SetInt ("lv33",1);	
-			if(LevelSelection4.Zebra == 4)
+			if(LevelSelection4.ZebraLevel == 4)
 				PlayerPrefs.SetInt ("lv34",1);	
 
 
@@ -940,7 +940,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection1.StagLevel = 0;
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
-		LevelSelection4.Zebra = 0;
+		LevelSelection4.ZebraLevel = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
 		Application.LoadLevel ("AnimalSelection2");
 
@@ -1008,7 +1008,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection1.StagLevel = 0;
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
-		LevelSelection4.Zebra = 0;
+		LevelSelection4.ZebraLevel = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
 		
 		
@@ -1036,7 +1036,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection1.StagLevel = 0;
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
-		LevelSelection4.Zebra = 0;
+		LevelSelection4.ZebraLevel = 0;
 		LevelSelection5.HIPPOPOTAMUS = 0;
 		// As in scene, the load is deferred, so the timeScale reset after it still applies before
 		// the menu scene runs.

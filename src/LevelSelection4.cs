@@ -2,13 +2,14 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Zebra level picker with five levels; choice kept in Zebra, unlocks read from "lv31" to "lv34".
+/// Zebra level picker with five levels; choice kept in ZebraLevel, unlocks read from "lv31" to
+/// "lv34".
 /// </summary>
 public class LevelSelection4 : MonoBehaviour {
 
 	public GameObject loading;
 
-	public static int Zebra;
+	public static int ZebraLevel;
 
 	public GameObject l2;
 	public GameObject l3;
@@ -43,7 +44,7 @@ public class LevelSelection4 : MonoBehaviour {
 
 
 		// Zero means none chosen; buttons set 1 to 5.
-		Zebra=0;
+		ZebraLevel=0;
 
 
 		ausioSource = GameObject.Find ("Click");
@@ -91,14 +92,14 @@ public class LevelSelection4 : MonoBehaviour {
 
 
 	public void lv1(){
-		Zebra=1;
+		ZebraLevel=1;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
 		StartCoroutine("gameplay");
 	}
 	public void lv2(){
-		Zebra=2;
+		ZebraLevel=2;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -106,7 +107,7 @@ public class LevelSelection4 : MonoBehaviour {
 	}
 	
 	public void lv3(){
-		Zebra=3;
+		ZebraLevel=3;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -114,7 +115,7 @@ public class LevelSelection4 : MonoBehaviour {
 	}
 	
 	public void lv4(){
-		Zebra=4;
+		ZebraLevel=4;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
@@ -122,7 +123,7 @@ public class LevelSelection4 : MonoBehaviour {
 	}
 	
 	public void lv5(){
-		Zebra=5;
+		ZebraLevel=5;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 		loading.SetActive (true);		
 		
