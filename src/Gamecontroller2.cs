@@ -539,7 +539,7 @@ public class Gamecontroller2 : MonoBehaviour
 		}
 		//Hippo
 	
-		if(LevelSelection5.HIPPOPOTAMUS == 1)
+		if(LevelSelection5.HippoLevel == 1)
 		{
 			playerTag.transform.position=new Vector3(224.3f,21.1f,495f);
 
@@ -554,7 +554,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 1;
 			targerTime = 30;
 		}
-		if(LevelSelection5.HIPPOPOTAMUS == 2)
+		if(LevelSelection5.HippoLevel == 2)
 		{
 			playerTag.transform.position=new Vector3(316.8622f,10.76009f,579.9951f);
 
@@ -569,7 +569,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 2;
 			targerTime = 27;
 		}
-		if(LevelSelection5.HIPPOPOTAMUS == 3)
+		if(LevelSelection5.HippoLevel == 3)
 		{
 			playerTag.transform.position=new Vector3(407.5f,69.8f,159.6f);
 
@@ -584,7 +584,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 3;
 			targerTime = 40;
 		}
-		if(LevelSelection5.HIPPOPOTAMUS == 4)
+		if(LevelSelection5.HippoLevel == 4)
 		{
 			playerTag.transform.position=new Vector3(177.41f,61.3f,163f);
 
@@ -599,7 +599,7 @@ public class Gamecontroller2 : MonoBehaviour
 			totalenemy = 4;
 			targerTime = 60;
 		}
-		if(LevelSelection5.HIPPOPOTAMUS == 5)
+		if(LevelSelection5.HippoLevel == 5)
 		{
 			playerTag.transform.position=new Vector3(622.1f,113.6f,372.7f);
 
@@ -883,13 +883,13 @@ public class Gamecontroller2 : MonoBehaviour
 
 
 			//Hippo lock
-			if(LevelSelection5.HIPPOPOTAMUS == 1)
+			if(LevelSelection5.HippoLevel == 1)
 				PlayerPrefs.SetInt ("lv41",1);	
-			if(LevelSelection5.HIPPOPOTAMUS == 2)
+			if(LevelSelection5.HippoLevel == 2)
 				PlayerPrefs.SetInt ("lv42",1);	
-			if(LevelSelection5.HIPPOPOTAMUS == 3)
+			if(LevelSelection5.HippoLevel == 3)
 				PlayerPrefs.SetInt ("lv43",1);	
-			if(LevelSelection5.HIPPOPOTAMUS == 4)
+			if(LevelSelection5.HippoLevel == 4)
 				PlayerPrefs.SetInt ("lv44",1);	
 
 
@@ -941,7 +941,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.ZebraLevel = 0;
-		LevelSelection5.HIPPOPOTAMUS = 0;
+		LevelSelection5.HippoLevel = 0;
 		Application.LoadLevel ("AnimalSelection2");
 
 
@@ -1009,7 +1009,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.ZebraLevel = 0;
-		LevelSelection5.HIPPOPOTAMUS = 0;
+		LevelSelection5.HippoLevel = 0;
 		
 		
 
@@ -1037,7 +1037,7 @@ public class Gamecontroller2 : MonoBehaviour
 		LevelSelection2.LionLevel = 0;
 		LevelSelection3.ElephantLevel = 0;
 		LevelSelection4.ZebraLevel = 0;
-		LevelSelection5.HIPPOPOTAMUS = 0;
+		LevelSelection5.HippoLevel = 0;
 		// As in scene, the load is deferred, so the timeScale reset after it still applies before
 		// the menu scene runs.
 		Application.LoadLevel (0);

@@ -9,7 +9,7 @@ public class LevelSelection5 : MonoBehaviour {
 
 	public GameObject loading;
 
-	public static int  HIPPOPOTAMUS;
+	public static int  HippoLevel;
 
 	public GameObject l2;
 	public GameObject l3;
@@ -22,7 +22,7 @@ public class LevelSelection5 : MonoBehaviour {
 		Time.timeScale=1;
 
 		// Zero until a button sets 1 to 5.
-		HIPPOPOTAMUS=0;
+		HippoLevel=0;
 	
 	}
 	
@@ -66,7 +66,7 @@ public class LevelSelection5 : MonoBehaviour {
 
 
 	public void lv1(){
-		HIPPOPOTAMUS=1;
+		HippoLevel=1;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		loading.SetActive (true);		
@@ -74,7 +74,7 @@ public class LevelSelection5 : MonoBehaviour {
 		StartCoroutine("gameplay");
 	}
 	public void lv2(){
-		HIPPOPOTAMUS=2;
+		HippoLevel=2;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		loading.SetActive (true);		
@@ -83,7 +83,7 @@ public class LevelSelection5 : MonoBehaviour {
 	}
 	
 	public void lv3(){
-		HIPPOPOTAMUS=3;
+		HippoLevel=3;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		loading.SetActive (true);		
@@ -92,7 +92,7 @@ public class LevelSelection5 : MonoBehaviour {
 	}
 	
 	public void lv4(){
-		HIPPOPOTAMUS=4;
+		HippoLevel=4;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		loading.SetActive (true);		
@@ -101,7 +101,7 @@ public class LevelSelection5 : MonoBehaviour {
 	}
 	
 	public void lv5(){
-		HIPPOPOTAMUS=5;
+		HippoLevel=5;
 		ausioSource.GetComponent<AudioSource>().PlayOneShot(click);
 
 		loading.SetActive (true);		
@@ -118,7 +118,7 @@ public class LevelSelection5 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Always loads "lv-2"; HIPPOPOTAMUS carries the chosen level.
+	/// Always loads "lv-2"; HippoLevel carries the chosen level.
 	/// </summary>
 	IEnumerator gameplay(){
 

@@ -21,7 +21,7 @@ public class GameTests : IDisposable
 		Environment.SetEnvironmentVariable("PLAYERPREFS", prefs);
 		Console.SetOut(output);
 		Console.SetError(errors);
-		LevelSelection1.StagLevel = LevelSelection2.LionLevel = LevelSelection3.ElephantLevel = LevelSelection4.ZebraLevel = LevelSelection5.HIPPOPOTAMUS = 0;
+		LevelSelection1.StagLevel = LevelSelection2.LionLevel = LevelSelection3.ElephantLevel = LevelSelection4.ZebraLevel = LevelSelection5.HippoLevel = 0;
 		Game.Start();
 	}
 
@@ -169,7 +169,7 @@ public class GameTests : IDisposable
 	[InlineData(2, "lv11", "lv2_Lion", "LionLevel")]
 	[InlineData(3, "lv21", "lv2", "ElephantLevel")]
 	[InlineData(4, "lv31", "lv2", "ZebraLevel")]
-	[InlineData(5, "lv41", "lv2", "HIPPOPOTAMUS")]
+	[InlineData(5, "lv41", "lv2", "HippoLevel")]
 	public void LevelPickerUnlocksFromTheSaveAndLoadsTheChosenLevelAfterFiveSeconds(int picker, string cleared, string button, string choice)
 	{
 		File.WriteAllText(prefs, cleared + "=1\n");
