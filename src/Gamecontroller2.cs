@@ -109,7 +109,7 @@ public class Gamecontroller2 : MonoBehaviour
 
 	bool ad=true;
 
-	 int prefabScorercash;
+	 int totalcash;
 	 int cash;
 	public Text Gameplaycash;
 
@@ -733,7 +733,7 @@ public class Gamecontroller2 : MonoBehaviour
 		ausioSource = GameObject.Find ("Click");
 
 		// This is re-read every frame so the cash award below adds to the latest stored total.
-		prefabScorercash = PlayerPrefs.GetInt ("Totalcash");
+		totalcash = PlayerPrefs.GetInt ("Totalcash");
 
 		//remaining enemyw
 		enemies = GameObject.FindGameObjectsWithTag ("Enemy");
@@ -795,9 +795,9 @@ public class Gamecontroller2 : MonoBehaviour
 				cash = 200;
 
 				Gameplaycash.text = cash.ToString ();
-				prefabScorercash = prefabScorercash + cash;
+				totalcash = totalcash + cash;
 
-				PlayerPrefs.SetInt ("Totalcash", prefabScorercash);
+				PlayerPrefs.SetInt ("Totalcash", totalcash);
 
 				CashCheck = true;
 			}
