@@ -115,7 +115,7 @@ public class Gamecontroller2 : MonoBehaviour
 
 	bool CashCheck;
 
-	bool mybool;
+	bool ended;
 
 	public static Gamecontroller2 Instance
 	{
@@ -715,7 +715,7 @@ public class Gamecontroller2 : MonoBehaviour
 		TimeOver = false;
 		CashCheck = false;
 		onebool = false;
-		mybool = false;
+		ended = false;
 		onebool = false;
 		checklvl= false;
 		lvlfailled = false;
@@ -743,7 +743,7 @@ public class Gamecontroller2 : MonoBehaviour
 		remaining_enemy.text = enemies.Length+"  / "+totalenemy.ToString();
 
 		//game failed
-		if(lvlfailled  && !mybool)
+		if(lvlfailled  && !ended)
 		{
 			player2.SetActive (false);
 			failed.SetActive (true);
@@ -753,11 +753,11 @@ public class Gamecontroller2 : MonoBehaviour
 			Sound.SetActive (false);
 
 			StartCoroutine ("gamefail");
-			mybool = true;
+			ended = true;
 		}
 
 		//game clear
-		if(clear  && !mybool)
+		if(clear  && !ended)
 		{
 			//level lock
 			player2.SetActive (false);
@@ -769,7 +769,7 @@ public class Gamecontroller2 : MonoBehaviour
 			Pusebtn.SetActive (false);
 
 			StartCoroutine ("gamecomplete");
-			mybool = true;
+			ended = true;
 		}
 		//game objective friend check etc
 		if(LevelSelection1.StagLevel == 6  || LevelSelection1.StagLevel == 7  || LevelSelection1.StagLevel == 8  || LevelSelection2.LionLevel == 6  || LevelSelection2.LionLevel == 7  || LevelSelection2.LionLevel == 8 || LevelSelection3.ElephantLevel == 5)
