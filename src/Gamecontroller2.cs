@@ -59,7 +59,7 @@ public class Gamecontroller2 : MonoBehaviour
 	public GameObject lv5_HIPPOPOTAMUS;
 
 	//prefabs
-	private GameObject Satg;
+	private GameObject Stag;
 	private GameObject Elephant;
 	private GameObject Loin;
 	public GameObject Hippo;
@@ -98,7 +98,7 @@ public class Gamecontroller2 : MonoBehaviour
 	int totalenemy;
 	int Friend;
 	int counter;
-	int pasuecounter;
+	int pausecounter;
 
 
 	public AudioClip click;
