@@ -59,8 +59,6 @@ public class EnemyController : MonoBehaviour
     void Update()
     {
 
-        float disfromPlayer = Vector3.Distance(transform.position, player.position);
-
         float disfromAttackpoint = Vector3.Distance(transform.position, attackpoint.position);
         // Moves only between 1 and 2000 units away, halting just short of the target. At walkSpeed
         // 10 and 60 fps a step is about 0.17 units.

@@ -11,7 +11,7 @@ public class GenerateAnimal : MonoBehaviour {
 	public static bool check;
 
 	void Start () {
-		GameObject Clone1 = (GameObject)Instantiate (Animal, transform.position,transform.rotation);
+		Instantiate (Animal, transform.position,transform.rotation);
 
 		StartCoroutine("wait");
 	
