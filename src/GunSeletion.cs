@@ -78,7 +78,7 @@ public class GunSeletion : MonoBehaviour {
 		// next frame.
 		Totalcash = PlayerPrefs.GetInt ("Totalcash");
 
-		Totalcashtext.text = "" + Totalcash.ToString ();
+		Totalcashtext.text = Totalcash.ToString ();
 
 
 		// Buybtn is shared by both panels; whichever of the two checks runs last in a frame
